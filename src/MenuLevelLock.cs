@@ -62,7 +62,7 @@ public class MenuLevelLock : MonoBehaviour
 
             // Only colliders within 200 units along the main camera's ray respond. Locked levels
             // have their collider deactivated, so they are not hit.
-            if (Physics.Raycast(ray, out hit, (float)200))
+            if (Physics.Raycast(ray, out hit, 200))
             {
                 // Matched by object name, so scene colliders must keep these exact names.
                 if (hit.collider.name == "Level1Collider")
