@@ -58,11 +58,10 @@ public class MenuLevelLock : MonoBehaviour
         if (Input.GetMouseButtonUp(0))
         {
             var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            var hit = new RaycastHit();
 
             // Only colliders within 200 units along the main camera's ray respond. Locked levels
             // have their collider deactivated, so they are not hit.
-            if (Physics.Raycast(ray, out hit, 200))
+            if (Physics.Raycast(ray, out var hit, 200))
             {
                 // Matched by object name, so scene colliders must keep these exact names.
                 if (hit.collider.name == "Level1Collider")
